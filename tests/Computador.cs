@@ -75,6 +75,17 @@ namespace ConfiguradorImpressoras.Tests
             return mensagens;
         }
 
+        public string[] Leia(string arquivo)
+        {
+            string caminho = Path.Combine(Pasta, arquivo);
+            return File.Exists(caminho) ? File.ReadAllLines(caminho) : new string[0];
+        }
+
+        public List<string> Instaladas()
+        {
+            return Controle<ListBox>("lbImpressorasLocais").Items.Cast<object>().Select(imp => imp.ToString()).ToList();
+        }
+
         public T Controle<T>(string nome) where T : Control
         {
             return (T)Tela.Controls.Find(nome, true).Single();

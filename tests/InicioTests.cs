@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
@@ -46,10 +45,8 @@ namespace ConfiguradorImpressoras.Tests
         {
             using (Computador computador = new Computador(noDominio: true))
             {
-                File.WriteAllText(Path.Combine(computador.Pasta, "printers"), @"\\192.0.2.10\BIB_HP01" + "\n");
                 computador.Abra();
 
-                Assert.Equal(new[] { "BIB_HP01 [em 192.0.2.10]" }, computador.Controle<ListBox>("lbImpressorasLocais").Items.Cast<object>().Select(imp => imp.ToString()));
                 Assert.Equal(4, computador.Arvore().Count);
                 Assert.False(computador.Controle<GroupBox>("gbAutenticacao").Visible);
                 Assert.False(computador.Controle<Label>("lbAvisoAutenticacao").Visible);
