@@ -51,7 +51,7 @@ namespace ConfiguradorImpressoras.Tests
     }
 
     // One simulated computer a test: its own folder for the stand-ins of stubs/, the catalogue
-    // server stand-in, and Form1 as Program creates it, shown and driven through its controls.
+    // server as its proxy, and Form1 as Program creates it, shown and driven through its controls.
     public class Computador : IDisposable
     {
         public readonly string Pasta = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
