@@ -76,7 +76,7 @@ namespace ConfiguradorImpressoras
             catch (Exception e)
             {
                 AviseErroSuporte("Erro ao buscar as impressoras: " + e.Message);
-                Application.Exit();
+                Load += delegate { Close(); };
             }
         }
 
@@ -142,7 +142,7 @@ namespace ConfiguradorImpressoras
                 edSenha.Enabled = false;
                 edLogin.Enabled = false;
                 ListeImpressorasLocais();
-                atualizaListagem(edPesquisa.Text);               
+                atualizaListagem(edPesquisa.Text.ToUpper());               
                 splitContainer1.Visible = true;
                 lbAvisoAutenticacao.Visible = false;
                 btnListar.Enabled = false;
@@ -201,9 +201,9 @@ namespace ConfiguradorImpressoras
             {
 
                 lbImpressorasLocais.Items.Clear();
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * from Win32_Printer");
-
-                foreach (ManagementObject printer in searcher.Get())
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * from Win32_Printer"))
+                using (ManagementObjectCollection impressorasInstaladas = searcher.Get())
+                foreach (ManagementObject printer in impressorasInstaladas)
                 {
                     string strDeviceID = (string)printer.GetPropertyValue("Name");
                     printer.GetPropertyValue("Status");
@@ -435,7 +435,7 @@ namespace ConfiguradorImpressoras
           private string[] getOutput(string cmd, string parametros)
         {
             
-                Process p = new Process
+                using (Process p = new Process
                 {
                     StartInfo =
                 {
@@ -444,7 +444,8 @@ namespace ConfiguradorImpressoras
                     FileName = cmd,
                     Arguments = parametros
                 }
-                };
+                })
+                {
                 p.Start();
 
                 string output = p.StandardOutput.ReadToEnd();
@@ -452,6 +453,7 @@ namespace ConfiguradorImpressoras
                 p.WaitForExit();
 
                 return output.Split('\n');
+                }
            
         }
 
@@ -470,7 +472,7 @@ namespace ConfiguradorImpressoras
                       resource.Close();
                }
                
-                resourceName = "ConfiguradorImpressoras.ppd.Samsung-M4370_5370.ppd";
+                resourceName = "ConfiguradorImpressoras.ppd.Generic-PCL_6.ppd";
                   using (Stream resource = asm.GetManifestResourceStream(resourceName))
                   using (Stream file = File.Create(@"/tmp/Generic-PCL_6.ppd"))
                   {

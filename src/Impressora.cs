@@ -30,7 +30,7 @@ namespace ConfiguradorImpressoras
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (Servidor + "\\" + Nome).GetHashCode();
         }
 
     }

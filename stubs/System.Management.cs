@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string consulta;
 
@@ -18,7 +18,7 @@ namespace System.Management
             consulta = queryString;
         }
 
-        public List<ManagementObject> Get()
+        public ManagementObjectCollection Get()
         {
             if (!consulta.EndsWith("Win32_Printer", StringComparison.OrdinalIgnoreCase))
                 throw new NotSupportedException("Only Win32_Printer is simulated: " + consulta);
@@ -29,13 +29,26 @@ namespace System.Management
             string arquivo = Path.Combine(pasta, "printers");
             IEnumerable<string> nomes = File.Exists(arquivo) ? File.ReadAllLines(arquivo) : new string[0];
 
-            return nomes.Where(nome => nome != "").Select(nome => new ManagementObject(new Dictionary<string, object>
+            ManagementObjectCollection impressoras = new ManagementObjectCollection();
+            impressoras.AddRange(nomes.Where(nome => nome != "").Select(nome => new ManagementObject(new Dictionary<string, object>
             {
                 { "Name", nome },
                 { "Network", nome.StartsWith(@"\\") },
                 { "Default", nome == padrao },
                 { "Status", "Unknown" },
-            })).ToList();
+            })));
+            return impressoras;
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+
+    public class ManagementObjectCollection : List<ManagementObject>, IDisposable
+    {
+        public void Dispose()
+        {
         }
     }
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -44,6 +45,7 @@ namespace ConfiguradorImpressoras.Tests
                 Assert.Equal(new[] { Bib }, computador.Leia("printers"));
                 Assert.Equal(new[] { Bib }, computador.Leia("default"));
                 Assert.Equal(new[] { "BIB_HP01 [em 192.0.2.10]" }, computador.Instaladas());
+                Assert.Contains(computador.Controle<ListBox>("lbImpressorasLocais").Items[0], new HashSet<object> { computador.Controle<TreeView>("listaImpressoras").SelectedNode.Tag });
                 Assert.StartsWith("Aviso: Impressora já instalada!", Assert.Single(computador.Clique("btnInstalarImpressora")));
             }
         }
