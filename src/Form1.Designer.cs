@@ -233,7 +233,7 @@ namespace ConfiguradorImpressoras
             this.edPesquisa.Name = "edPesquisa";
             this.edPesquisa.Size = new System.Drawing.Size(258, 20);
             this.edPesquisa.TabIndex = 11;
-            this.edPesquisa.TextChanged += new System.EventHandler(this.edPesquisa_TextChanged_1);
+            this.edPesquisa.TextChanged += new System.EventHandler(this.edPesquisa_TextChanged);
             this.edPesquisa.Enter += new System.EventHandler(this.edPesquisa_Enter);
             this.edPesquisa.KeyDown += new System.Windows.Forms.KeyEventHandler(this.edPesquisa_KeyDown);
             // 
@@ -273,7 +273,7 @@ namespace ConfiguradorImpressoras
             this.btnRemoverImpressora.TabIndex = 1;
             this.btnRemoverImpressora.Text = "Remover impressora selecionada";
             this.btnRemoverImpressora.UseVisualStyleBackColor = true;
-            this.btnRemoverImpressora.Click += new System.EventHandler(this.button5_Click);
+            this.btnRemoverImpressora.Click += new System.EventHandler(this.btnRemoverImpressora_Click);
             // 
             // lbImpressorasLocais
             // 

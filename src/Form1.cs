@@ -255,7 +255,7 @@ namespace ConfiguradorImpressoras
             return false;
         }
 
-        private void button5_Click(object sender, EventArgs e)
+        private void btnRemoverImpressora_Click(object sender, EventArgs e)
         {
 
             if (lbImpressorasLocais.SelectedItem == null)
@@ -322,7 +322,7 @@ namespace ConfiguradorImpressoras
             return !String.IsNullOrEmpty(domainName);
         }
 
-        private void edPesquisa_TextChanged_1(object sender, EventArgs e)
+        private void edPesquisa_TextChanged(object sender, EventArgs e)
         {
             atualizaListagem(edPesquisa.Text.ToUpper());
         }
@@ -371,12 +371,12 @@ namespace ConfiguradorImpressoras
         private void InstaleImpressora(Impressora imp)
         {
 
-            bool sucesssoUsuario = true;
+            bool sucessoUsuario = true;
             if (!NoDominio())
             {     
-                  sucesssoUsuario = AjusteCredenciais(imp);  
+                  sucessoUsuario = AjusteCredenciais(imp);  
             }
-            if (sucesssoUsuario && PrinterSettings.AddPrinter(imp.Caminho))
+            if (sucessoUsuario && PrinterSettings.AddPrinter(imp.Caminho))
             {
                 PrinterSettings.SetDefaultPrinter(imp.Caminho);
                 MessageBox.Show("Impressora instalada com sucesso!", "Informação", MessageBoxButtons.OK, MessageBoxIcon.Information);
