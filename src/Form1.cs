@@ -60,10 +60,8 @@ namespace ConfiguradorImpressoras
                         continue;
 
 
-                    string localizacao = localImpressora((string)linha[1]);
-
                     Impressora imp = new Impressora();
-                    imp.Servidor = (string)linha[0];
+                    imp.Servidor = impServidor;
                     imp.Nome = (string)linha[1];
                     imp.Caminho = "\\\\" + imp.Servidor + "\\" + imp.Nome;
                     imp.Local = localImpressora(imp.Nome);
@@ -206,14 +204,11 @@ namespace ConfiguradorImpressoras
                 foreach (ManagementObject printer in impressorasInstaladas)
                 {
                     string strDeviceID = (string)printer.GetPropertyValue("Name");
-                    printer.GetPropertyValue("Status");
-                    printer.GetPropertyValue("Default");
 
                     bool boolLocalPrinterIsShared = (bool)printer.GetPropertyValue("Network");
 
                     if (boolLocalPrinterIsShared && impressoraCorporativa(strDeviceID)){
-                        string[] separators = new string[1];
-                        separators[0] = @"\";
+                        string[] separators = { @"\" };
                         string[] split = strDeviceID.Split(separators, StringSplitOptions.RemoveEmptyEntries);
                         Impressora imp = new Impressora();
                         imp.Caminho = strDeviceID;
@@ -238,8 +233,7 @@ namespace ConfiguradorImpressoras
         {
             try
             {
-                string[] separators = new string[1];
-                separators[0] = @"\";
+                string[] separators = { @"\" };
                 string[] split = nome.Split(separators, StringSplitOptions.RemoveEmptyEntries);
 
                 if (Constantes.ServidoresImpressao().Contains(split[0].ToUpper()))
@@ -499,7 +493,6 @@ namespace ConfiguradorImpressoras
         private void edPesquisa_Enter(object sender, EventArgs e)
         {
             
-           Point pt = edPesquisa.FindForm().PointToClient(edPesquisa.Parent.PointToScreen(edPesquisa.Location));
             toolTipPesquisa.Show("Digite aqui o nome da impressora que deseja instalar", edPesquisa, 4000);
         }
 
